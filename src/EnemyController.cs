@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class EnemyController : MonoBehaviour
+{
+	public bool hit;
+	public Animator anim;
+}
