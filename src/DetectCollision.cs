@@ -57,11 +57,12 @@ public class DetectCollision : MonoBehaviour
 			HealthReduse.fillAmount = healthPoints / 10f;
 			Invoke("animplay", 0.6f);
 		}
-		// Vehicle kills freeze physics. Other kills remove the collider, so later triggers are
+		// Vehicle kills freeze physics. All kills remove the collider, so later triggers are
 		// ignored.
 		if (healthPoints <= 1f && collision.gameObject.tag == "CarKiller")
 		{
 			GetComponent<Rigidbody>().isKinematic = true;
+			Object.Destroy(GetComponent<CapsuleCollider>());
 			Invoke("destory", 2f);
 		}
 		else if ((double)healthPoints <= 0.5)

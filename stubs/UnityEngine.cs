@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: called members only; Invoke runs at once, with no delay.
+// Stand-in for the Unity engine; Invoke runs at once.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

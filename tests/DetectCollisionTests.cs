@@ -23,7 +23,7 @@ public class DetectCollisionTests
 		Assert.AreSame(GameObject.Find("Rotate ").transform, d.gameObject.transform.parent);
 		Assert.IsNull(d.GetComponent<CapsuleCollider>());
 		Assert.IsTrue(d.fire.activeSelf && d.gameObject.destroyed);
-		DetectCollision car = Scene.Play("CarKiller");
-		Assert.IsTrue(car.GetComponent<Rigidbody>().isKinematic && car.GetComponent<CapsuleCollider>() != null);
+		DetectCollision car = Scene.Play("CarKiller", "sword");
+		Assert.IsTrue(car.GetComponent<Rigidbody>().isKinematic && car.healthPoints == -15f);
 	}
 }
