@@ -65,7 +65,7 @@ public class DetectCollision : MonoBehaviour
 			Object.Destroy(GetComponent<CapsuleCollider>());
 			Invoke("destory", 2f);
 		}
-		else if ((double)healthPoints <= 0.5)
+		else if (healthPoints <= 0.5f)
 		{
 			Object.Destroy(GetComponent<CapsuleCollider>());
 			Invoke("destory", 2f);
