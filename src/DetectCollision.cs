@@ -34,7 +34,7 @@ public class DetectCollision : MonoBehaviour
 			// to 0..1, so overkill shows an empty bar.
 			HealthReduse.fillAmount = healthPoints / 10f;
 			Invoke("animplay", 0.6f);
-			base.gameObject.transform.parent = GameObject.Find("Rotate ").transform;
+			gameObject.transform.parent = GameObject.Find("Rotate ").transform;
 		}
 		if (collision.gameObject.name == "Chain")
 		{
@@ -51,7 +51,7 @@ public class DetectCollision : MonoBehaviour
 		}
 		if (collision.gameObject.tag == "CarKiller")
 		{
-			MonoBehaviour.print("carHitting");
+			print("carHitting");
 			hiting = false;
 			healthPoints -= 25f;
 			HealthReduse.fillAmount = healthPoints / 10f;
@@ -83,7 +83,7 @@ public class DetectCollision : MonoBehaviour
 		mEnemyController.anim.SetBool("punch", value: false);
 		anim.SetBool("dead", value: true);
 		Debug.Log("enemy Dead");
-		Object.Destroy(base.gameObject, 6f);
+		Object.Destroy(gameObject, 6f);
 	}
 
 	private void animplay()
